@@ -33,7 +33,7 @@ namespace Guri_Cam
             try
             {
                 string fn;
-                fn = "Guri_Cam.prm";
+                fn = Data.ParameterFilePath + Data.ParameterFileName;
 
                 // Writes the keys with empty values, which the reader treats as "keep the current
                 // setting". The file must already exist for Truncate.
@@ -85,8 +85,6 @@ namespace Guri_Cam
                 fn = Data.ParameterFilePath + Data.ParameterFileName;
 
                 string st_1 = "";
-                // Reads from ParameterFilePath plus ParameterFileName, while Write_Parametar
-                // writes ParameterFileName alone, relative to the current directory.
                 System.IO.StreamReader sr = new System.IO.StreamReader(fn, System.Text.Encoding.GetEncoding("Shift_JIS"));
                 ArrayList arrayList = new ArrayList();
 
@@ -181,7 +179,7 @@ namespace Guri_Cam
             {
                 string fn;
                 
-                fn = Data.ParameterFileName;
+                fn = Data.ParameterFilePath + Data.ParameterFileName;
 
                 // Truncate needs the file to exist already; if it is missing, the constructor
                 // throws and nothing is saved, silently.
