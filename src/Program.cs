@@ -15,7 +15,7 @@ namespace Guri_Cam
             prm.Read_Parametar();
 
             Application.EnableVisualStyles();
-            Application.Run(new Form());
+            Application.Run(new Form1());
 
             prm.Write_Parametar();
         }
