@@ -36,8 +36,8 @@ namespace Guri_Cam
                 fn = Data.ParameterFilePath + Data.ParameterFileName;
 
                 // Writes the keys with empty values, which the reader treats as "keep the current
-                // setting". The file must already exist for Truncate.
-                FileStream fs = new FileStream(fn, FileMode.Truncate, FileAccess.Write);
+                // setting". Create makes the file if it is missing and empties it if not.
+                FileStream fs = new FileStream(fn, FileMode.Create, FileAccess.Write);
 
                 //テキストファイルに書き込む
                 System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Shift-JIS");
@@ -92,6 +92,7 @@ namespace Guri_Cam
                 {
                     arrayList.Add(st_1);
                 }
+                sr.Close();
 
                 List<string> LIST1 = new List<string>(arrayList.Count);
 
@@ -99,7 +100,7 @@ namespace Guri_Cam
                 char[] delimiter1 = { '=' };
 
                 // One row per file line: column 0 holds the key, column 1 the text after the first
-                // '='; any text after a second '=' is dropped.
+                // '=', a later '=' included.
                 string[,] tmptextAry = new string[arrayList.Count, 2];
 
                 for (int i = 0; i < arrayList.Count; i++)
@@ -108,7 +109,7 @@ namespace Guri_Cam
                     LIST1.Add(LINE1);
                     // A line without '=' yields one element, so tmptext[1] throws and the catch
                     // ends the whole read; keys parsed so far stay applied.
-                    string[] tmptext = LIST1[i].Split(delimiter1);
+                    string[] tmptext = LIST1[i].Split(delimiter1, 2);
 
                     switch (i)
                     {
@@ -164,8 +165,6 @@ namespace Guri_Cam
                     }
                 }
 
-                sr.Close();
-
             }
 
             catch
@@ -181,9 +180,8 @@ namespace Guri_Cam
                 
                 fn = Data.ParameterFilePath + Data.ParameterFileName;
 
-                // Truncate needs the file to exist already; if it is missing, the constructor
-                // throws and nothing is saved, silently.
-                FileStream fs = new FileStream(fn, FileMode.Truncate, FileAccess.Write);
+                // Create makes the file on the first save and empties it on later ones.
+                FileStream fs = new FileStream(fn, FileMode.Create, FileAccess.Write);
 
                 //テキストファイルに書き込む
                 System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Shift-JIS");

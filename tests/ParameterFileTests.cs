@@ -11,10 +11,9 @@ namespace Guri_Cam.Tests
 
         public ParameterFileTests()
         {
-            // 出荷するパラメータファイルを一時フォルダにコピーして使う（Truncate はファイルが要る）
+            // パラメータファイルのまだ無い一時フォルダを使う（初回の保存と同じ）
             Data.ParameterFilePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(Data.ParameterFilePath);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Data.ParameterFileName), Data.ParameterFilePath + Data.ParameterFileName);
         }
 
         static void Set(int maxR, int stroke, int followerDIA, string camProfile, string chartDataPath, string guriFilePath)
