@@ -94,9 +94,6 @@ namespace Guri_Cam
                 }
                 sr.Close();
 
-                List<string> LIST1 = new List<string>(arrayList.Count);
-
-                string LINE1;
                 char[] delimiter1 = { '=' };
 
                 // One row per file line: column 0 holds the key, column 1 the text after the first
@@ -105,20 +102,12 @@ namespace Guri_Cam
 
                 for (int i = 0; i < arrayList.Count; i++)
                 {
-                    LINE1 = arrayList[i].ToString();
-                    LIST1.Add(LINE1);
                     // A line without '=' yields one element, so tmptext[1] throws and the catch
                     // ends the whole read; keys parsed so far stay applied.
-                    string[] tmptext = LIST1[i].Split(delimiter1, 2);
+                    string[] tmptext = arrayList[i].ToString().Split(delimiter1, 2);
 
-                    switch (i)
-                    {
-
-                        default:
-                            tmptextAry[i, 0] = tmptext[0];
-                            tmptextAry[i, 1] = tmptext[1];
-                            break;
-                    }
+                    tmptextAry[i, 0] = tmptext[0];
+                    tmptextAry[i, 1] = tmptext[1];
                 }
 
 
