@@ -103,7 +103,7 @@ namespace Guri_Cam
                 for (int i = 0; i < arrayList.Count; i++)
                 {
                     // A line without '=' yields one element, so tmptext[1] throws and the catch
-                    // ends the whole read; keys parsed so far stay applied.
+                    // ends the whole read before any key is applied.
                     string[] tmptext = arrayList[i].ToString().Split(delimiter1, 2);
 
                     tmptextAry[i, 0] = tmptext[0];
