@@ -53,21 +53,21 @@ namespace Guri_Cam
         }
        
 
-        public void write_str(string ls_filename, string a)
+        public void write_str(string ls_filename, string ls_str)
         {
             // Each call opens, appends and closes the file, so calls can be made in any number.
             FileStream fs = new FileStream(ls_filename, FileMode.Append, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs);
-            sw.Write(a);
+            sw.Write(ls_str);
             sw.Close();
             
         }
 
-        public void writeLine_str(string ls_filename, string a)
+        public void writeLine_str(string ls_filename, string ls_str)
         {
             FileStream fs = new FileStream(ls_filename, FileMode.Append, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs);
-            sw.WriteLine(a);
+            sw.WriteLine(ls_str);
             sw.Close();
         }
 
